@@ -14,7 +14,7 @@ public class mainmenu : MonoBehaviour {
 
         // At speed 40 the 15000-degree turn lasts about 375 seconds, so "gol" keeps spinning long
         // after the intro.
-        iTween.RotateTo(GameObject.Find("gol"), iTween.Hash("z", -15000f, "speed", 40f, "easeType", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("gol"), iTween.Hash("z", -15000f, "speed", 40f, "easeType", iTween.EaseType.linear));
 
         iTween.RotateTo(GameObject.Find("text"), iTween.Hash("z", -3f, "loopType", iTween.LoopType.pingPong, "speed", 20f, "easeType", iTween.EaseType.linear));
     }
@@ -27,14 +27,14 @@ public class mainmenu : MonoBehaviour {
         GameObject.Find("rate").GetComponent<tk2dButton>().enabled = false;
 
         iTween.MoveTo(GameObject.Find("play"), iTween.Hash("x", -3.33f, "y", -1.7175f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "step2", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("play"), iTween.Hash("z", 1080f, "time", 5f, "delay", .1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.loop));
+        iTween.RotateAdd(GameObject.Find("play"), iTween.Hash("z", 1080f, "time", 5f, "delay", .1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.loop));
                 
     }
 
     public void step2()
     {
         iTween.MoveTo(GameObject.Find("rate"), iTween.Hash("x",-1.68f, "y", -2.47f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "step3", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("rate"), iTween.Hash("z", 1080f, "time", 5f, "delay", .1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.loop));
+        iTween.RotateAdd(GameObject.Find("rate"), iTween.Hash("z", 1080f, "time", 5f, "delay", .1f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.loop));
         
     }
 

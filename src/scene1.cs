@@ -54,11 +54,11 @@ public class scene1 : MonoBehaviour {
             rlid();
         }
        
-        // Shrinks to 0.5 by 0.7 and moves in local space. The Z target of 2160 degrees is six full
+        // Shrinks to 0.5 by 0.7 and moves in local space. The Z turn of 2160 degrees is six full
         // turns in one second.
         iTween.ScaleTo(GameObject.Find("c1"), iTween.Hash("x", .5f,"y",.7f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("c1"), iTween.Hash("x", -3.01f, "y", -2.05f, "time", .9f, "delay", 0f,"islocal",true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("c1"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("c1"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
     }
 
     public void step6()
@@ -72,7 +72,7 @@ public class scene1 : MonoBehaviour {
         
         iTween.ScaleTo(GameObject.Find("c3"), iTween.Hash("x", .5f,"y",.7f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("c3"), iTween.Hash("x", -3.42f, "y", -2.05f, "time", .9f, "delay", 0f,"islocal",true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("c3"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("c3"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
     }
 
     public void step7()
@@ -89,7 +89,7 @@ public class scene1 : MonoBehaviour {
         
         iTween.ScaleTo(GameObject.Find("c4"), iTween.Hash("x", .5f,"y",.7f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("c4"), iTween.Hash("x", 3.01f, "y", -2.05f, "time", .9f, "delay", 0f,"islocal",true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("c4"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("c4"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
 
     }
 
@@ -105,7 +105,7 @@ public class scene1 : MonoBehaviour {
         
         iTween.ScaleTo(GameObject.Find("c5"), iTween.Hash("x", .5f,"y",.7f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("c5"), iTween.Hash("x", 3.3f, "y", -2.05f, "time", .9f, "delay", 0f,"islocal",true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("c5"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("c5"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
     }
 
     public void step9()
@@ -120,7 +120,7 @@ public class scene1 : MonoBehaviour {
         
         iTween.ScaleTo(GameObject.Find("c6"), iTween.Hash("x", .5f,"y",.7f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("c6"), iTween.Hash("x", 3.651f, "y", -2.05f, "time", .9f, "delay", 0f,"islocal",true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("c6"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("c6"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
     }
 
     public void rlid()
@@ -191,7 +191,7 @@ public class scene1 : MonoBehaviour {
         // Its oncomplete enables the next mark drag, so accessories can only be placed one after
         // another.
         iTween.MoveTo(GameObject.Find("purse"), iTween.Hash("x", -4.6884f, "y", -2.019f, "time", .9f, "delay", 0f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "step15", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("purse"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("purse"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
 
         if (GameManager.Instance.gount == 3)
         {
@@ -216,7 +216,7 @@ public class scene1 : MonoBehaviour {
         GameObject.Find("pen").GetComponent<tk2dSprite>().SortingOrder = 280;
         iTween.ScaleTo(GameObject.Find("pen"), iTween.Hash("x", .3f, "y", .3f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
         iTween.MoveTo(GameObject.Find("pen"), iTween.Hash("x", -5f, "y", -1.56f, "time", .9f, "delay", 0f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "step17", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("pen"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.RotateAdd(GameObject.Find("pen"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
 
         if (GameManager.Instance.gount == 3)
         {
@@ -240,8 +240,8 @@ public class scene1 : MonoBehaviour {
         iTween.MoveTo(GameObject.Find("mark"), iTween.Hash("x", -.01f, "y", -.26f, "time", .9f, "delay", 0f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
         GameObject.Find("ring").GetComponent<tk2dSprite>().SortingOrder = 280;
         iTween.ScaleTo(GameObject.Find("ring"), iTween.Hash("x", .3f, "y", .3f, "time", .9f, "easetype", iTween.EaseType.easeInBounce));
-        iTween.MoveTo(GameObject.Find("ring"), iTween.Hash("x", -4.92f, "y", -1.6f, "time", .9f, "delay", 0f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "step19", "oncompletetarget", gameObject));
-        iTween.RotateTo(GameObject.Find("ring"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(GameObject.Find("ring"), iTween.Hash("x", -4.92f, "y", -1.6f, "time", .9f, "delay", 0f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
+        iTween.RotateAdd(GameObject.Find("ring"), iTween.Hash("Z", 2160, "time", 1f, "easetype", iTween.EaseType.linear));
 
         if (GameManager.Instance.gount == 3)
         {

@@ -101,7 +101,7 @@ public class scene2 : MonoBehaviour
 			iTween.EaseType.easeInBounce
 		}));
 		// 2160 degrees is six full turns in one second, the spin shown as a shirt drops in.
-		iTween.RotateTo(GameObject.Find("c1"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c1"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,
@@ -130,7 +130,7 @@ public class scene2 : MonoBehaviour
 			"easetype",
 			iTween.EaseType.easeInBounce
 		}));
-		iTween.RotateTo(GameObject.Find("c2"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c2"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,
@@ -159,7 +159,7 @@ public class scene2 : MonoBehaviour
 			"easetype",
 			iTween.EaseType.easeInBounce
 		}));
-		iTween.RotateTo(GameObject.Find("c3"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c3"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,
@@ -741,7 +741,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find("Arrow5").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 	}
 	/// <summary>
-	/// The drum turns at a set speed toward -15000 degrees, far enough to keep turning until off()
+	/// The drum turns at a set speed by -15000 degrees, far enough to keep turning until off()
 	/// pauses it. The needle returns to 0 over five seconds, and only then does step15 lead to the
 	/// off button.
 	/// </summary>
@@ -751,7 +751,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find("msound").GetComponent<AudioSource>().Play();
 		iTween.Pause(GameObject.Find("on"));
 		iTween.Resume(GameObject.Find("c4"));
-		iTween.RotateTo(GameObject.Find("c4"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c4"), iTween.Hash(new object[]
 		{
 			"z",
 			-15000,
@@ -964,7 +964,7 @@ public class scene2 : MonoBehaviour
 			"easetype",
 			iTween.EaseType.easeInBounce
 		}));
-		iTween.RotateTo(GameObject.Find("c5"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c5"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,
@@ -993,7 +993,7 @@ public class scene2 : MonoBehaviour
 			"easetype",
 			iTween.EaseType.easeInBounce
 		}));
-		iTween.RotateTo(GameObject.Find("c6"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c6"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,
@@ -1022,7 +1022,7 @@ public class scene2 : MonoBehaviour
 			"easetype",
 			iTween.EaseType.easeInBounce
 		}));
-		iTween.RotateTo(GameObject.Find("c7"), iTween.Hash(new object[]
+		iTween.RotateAdd(GameObject.Find("c7"), iTween.Hash(new object[]
 		{
 			"Z",
 			2160,

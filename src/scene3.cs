@@ -63,7 +63,7 @@ public class scene3 : MonoBehaviour {
 			rlid();
 		}
 		iTween.ScaleTo(GameObject.Find("c1"),iTween.Hash("x",0.5f,"y",0.7f,"time",0.9f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c1"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c1"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void step3(){
 		GameManager.Instance.mount++;
@@ -73,7 +73,7 @@ public class scene3 : MonoBehaviour {
 			rlid();
 		}
 		iTween.ScaleTo(GameObject.Find("c2"),iTween.Hash("x",0.5f,"y",0.7f,"time",0.9f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c2"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c2"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void step4(){
 		GameManager.Instance.mount++;
@@ -83,7 +83,7 @@ public class scene3 : MonoBehaviour {
 			rlid();
 		}
 		iTween.ScaleTo(GameObject.Find("c3"),iTween.Hash("x",0.5f,"y",0.7f,"time",0.9f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c3"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c3"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void rlid (){
 		// The three loose garments are hidden and c4, the load inside the drum, is shown in their
@@ -358,9 +358,9 @@ public class scene3 : MonoBehaviour {
 		GameObject.Find("msound").GetComponent<AudioSource>().Play();
 		iTween.Pause(GameObject.Find("on"));
 		iTween.Resume (GameObject.Find ("c4"));
-		// The target of -15000 degrees at speed 20 spins the drum far longer than the 5-second
+		// The turn of -15000 degrees at speed 20 spins the drum far longer than the 5-second
 		// needle run. off has to pause c4 explicitly.
-		iTween.RotateTo(GameObject.Find ("c4"),iTween.Hash("z",-15000,"speed",20f,"easeType",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find ("c4"),iTween.Hash("z",-15000,"speed",20f,"easeType",iTween.EaseType.linear));
 
 		GameObject.Find("Arrow5").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0f);
 		GameObject.Find("jhaag").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -459,7 +459,7 @@ public class scene3 : MonoBehaviour {
 		}
 
 		iTween.ScaleTo(GameObject.Find("c5"),iTween.Hash("x",1.3f,"y",1.3f,"time",0.3f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c5"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c5"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void step21(){
 		GameManager.Instance.mount1++;
@@ -469,7 +469,7 @@ public class scene3 : MonoBehaviour {
 		}
 
 		iTween.ScaleTo(GameObject.Find("c6"),iTween.Hash("x",1.3f,"y",1.3f,"time",0.3f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c6"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c6"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void step22(){
 		GameManager.Instance.mount1++;
@@ -478,7 +478,7 @@ public class scene3 : MonoBehaviour {
 			rlidd();
 		}
 		iTween.ScaleTo(GameObject.Find("c7"),iTween.Hash("x",1.3f,"y",1.3f,"time",0.3f,"easetype",iTween.EaseType.easeInBounce));
-		iTween.RotateTo(GameObject.Find("c7"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
+		iTween.RotateAdd(GameObject.Find("c7"),iTween.Hash("Z",2160,"time",1.0f,"easetype",iTween.EaseType.linear));
 	}
 	public	void rlidd (){
 

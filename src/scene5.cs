@@ -229,16 +229,16 @@ public class scene5 : MonoBehaviour {
 		// chain.
 		iTween.MoveTo(GameObject.Find("rate") , iTween.Hash("x",1.74f,"y",-2.19f,"time",1f,"easeType",iTween.EaseType.easeOutBounce,"oncomplete","move2","oncompletetarget",gameObject));
 		iTween.ScaleTo (GameObject.Find("rate"), iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.pingPong));
-		// The looping spin to 1080 degrees, three full turns, runs together with the pingPong
+		// The looping spin of 1080 degrees, three full turns, runs together with the pingPong
 		// scale for as long as the button is shown.
-		iTween.RotateTo (GameObject.Find("rate"), iTween.Hash("z",1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
+		iTween.RotateAdd (GameObject.Find("rate"), iTween.Hash("z",1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
 		
 	}
 	public void move2() {
 		
 		iTween.MoveTo(GameObject.Find("home") , iTween.Hash("x",0f,"y",-2.19f,"time",1f,"easeType",iTween.EaseType.easeOutBounce,"oncomplete","move3","oncompletetarget",gameObject));
 		iTween.ScaleTo (GameObject.Find("home"), iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.pingPong));
-		iTween.RotateTo (GameObject.Find("home"), iTween.Hash("z",1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
+		iTween.RotateAdd (GameObject.Find("home"), iTween.Hash("z",1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
 	}
 	
 	public void move3() {
@@ -246,7 +246,7 @@ public class scene5 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("replay") , iTween.Hash("x",-1.74f,"y",-2.19f,"time",1f,"easeType",iTween.EaseType.easeOutBounce,"oncomplete","","oncompletetarget",gameObject));
 		iTween.ScaleTo (GameObject.Find("replay"), iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.pingPong));
 		// Negative angle spins replay the other way from rate and home.
-		iTween.RotateTo (GameObject.Find("replay"), iTween.Hash("z",-1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
+		iTween.RotateAdd (GameObject.Find("replay"), iTween.Hash("z",-1080f,"time",4f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.loop));
 		
 	}
 	private void particles()

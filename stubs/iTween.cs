@@ -11,6 +11,7 @@ public class iTween : MonoBehaviour
 	public enum LoopType { none, loop, pingPong }
 
 	string kind;
+	bool add;
 	Hashtable args;
 	float elapsed;
 	float length = -1;
@@ -35,6 +36,11 @@ public class iTween : MonoBehaviour
 		Launch(target, "rotate", args);
 	}
 
+	public static void RotateAdd(GameObject target, Hashtable args)
+	{
+		Launch(target, "rotate", args).add = true;
+	}
+
 	public static void ScaleTo(GameObject target, Hashtable args)
 	{
 		Launch(target, "scale", args);
@@ -51,13 +57,14 @@ public class iTween : MonoBehaviour
 	}
 
 	// A new tween replaces the one of the same kind running on the object.
-	static void Launch(GameObject target, string kind, Hashtable args)
+	static iTween Launch(GameObject target, string kind, Hashtable args)
 	{
 		foreach (iTween running in target.GetComponents<iTween>())
 			if (running.kind == kind) Destroy(running);
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
 		tween.args = args;
+		return tween;
 	}
 
 	void LateUpdate()
@@ -69,9 +76,9 @@ public class iTween : MonoBehaviour
 		{
 			// The start values are taken when the tween starts; an axis not given keeps its value.
 			from = to = Value;
-			if (args.ContainsKey("x")) to.x = Number("x");
-			if (args.ContainsKey("y")) to.y = Number("y");
-			if (args.ContainsKey("z")) to.z = Number("z");
+			if (args.ContainsKey("x")) to.x = Target(from.x, "x");
+			if (args.ContainsKey("y")) to.y = Target(from.y, "y");
+			if (args.ContainsKey("z")) to.z = Target(from.z, "z");
 			length = args.ContainsKey("speed") ? Vector3.Distance(from, to) / Number("speed") : Number("time");
 		}
 		LoopType loop = (LoopType)(args["looptype"] ?? LoopType.none);
@@ -84,6 +91,15 @@ public class iTween : MonoBehaviour
 		Destroy(this);
 		string oncomplete = (string)args["oncomplete"];
 		if (!string.IsNullOrEmpty(oncomplete)) ((GameObject)(args["oncompletetarget"] ?? gameObject)).SendMessage(oncomplete);
+	}
+
+	// RotateTo turns to the angle the short way, never more than half a turn; RotateAdd turns by the angle given.
+	float Target(float start, string key)
+	{
+		if (add) return start + Number(key);
+		if (kind != "rotate") return Number(key);
+		float turn = (Number(key) - start) % 360;
+		return start + (turn > 180 ? turn - 360 : turn < -180 ? turn + 360 : turn);
 	}
 
 	float Number(string key)

@@ -21,6 +21,8 @@ public class WashTests : GameTest
 		Press("ok");
 		Press("on");
 		Run("wait 6.5");
+		// The drum turns 20 degrees a second through the wash and does not stop at a third of a turn.
+		Assert.InRange(At("c4").eulerAngles.z, -140, -120);
 		Press("off");
 		Run("wait 0.5");
 		Press("gol2");
