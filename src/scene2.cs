@@ -582,8 +582,8 @@ public class scene2 : MonoBehaviour
 				base.gameObject
 			}));
 		}
-		// The third notch is the top of the dial: plus is turned off here and fff() repeats that,
-		// so pls never goes past 3 from this screen.
+		// The third notch is the top of the dial: plus is turned off here and dialAtTop()
+		// repeats that, so pls never goes past 3 from this screen.
 		if (GameManager.Instance.pls == 3)
 		{
 			GameObject.Find("plus").GetComponent<tk2dButton>().enabled = false;
@@ -604,16 +604,16 @@ public class scene2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
-			this.fff();
+			this.dialAtTop();
 		}
 	}
-	private void fff()
+	private void dialAtTop()
 	{
 		GameObject.Find("plus").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("minus").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("ok").GetComponent<tk2dButton>().enabled = true;
 	}
-	private void fff2()
+	private void dialAtZero()
 	{
 		GameObject.Find("plus").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("minus").GetComponent<tk2dButton>().enabled = false;
@@ -705,7 +705,7 @@ public class scene2 : MonoBehaviour
 			}));
 			// After three minus presses the dial is back at zero, so plus comes back and minus
 			// goes off.
-			this.fff2();
+			this.dialAtZero();
 		}
 	}
 	/// <summary>

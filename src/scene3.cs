@@ -244,8 +244,8 @@ public class scene3 : MonoBehaviour {
 			iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("Z",os ,"time",0.1f,"easetype",iTween.EaseType.linear,"oncomplete" ,"",	"oncompletetarget" ,gameObject));					
 
 		}
-		// The third plus press is the top of the dial. plus is disabled here and fff repeats that,
-		// so the count cannot pass 3 through this button.
+		// The third plus press is the top of the dial. plus is disabled here and dialAtTop repeats
+		// that, so the count cannot pass 3 through this button.
 		if (GameManager.Instance.pls == 3) {
 			
 			GameObject.Find("plus").GetComponent<tk2dButton>().enabled=false;
@@ -255,19 +255,19 @@ public class scene3 : MonoBehaviour {
 
 			os=ps*(GameManager.Instance.pls);
 			iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("Z",os ,"time",0.1f,"easetype",iTween.EaseType.linear,"oncomplete" ,"",	"oncompletetarget" ,gameObject));					
-			fff ();
+			dialAtTop ();
 
 		}
 
 
 
 	}
-	void fff(){
+	void dialAtTop(){
 		GameObject.Find("plus").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("minus").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("ok").GetComponent<tk2dButton>().enabled=true;
 	}
-	void fff2(){
+	void dialAtZero(){
 		GameObject.Find("plus").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("minus").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("ok").GetComponent<tk2dButton>().enabled=true;
@@ -327,7 +327,7 @@ public class scene3 : MonoBehaviour {
 
 			iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("Z",os ,"time",0.1f,"easetype",iTween.EaseType.linear,"oncomplete" ,"",	"oncompletetarget" ,gameObject));					
 
-			fff2 ();
+			dialAtZero ();
 
 		}
 	}
