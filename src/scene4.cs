@@ -152,18 +152,18 @@ public class scene4 : MonoBehaviour
 		Application.LoadLevel (5);
 	}
 	
-	private void fdf() {
+	private void resetCloud1() {
 		// Returns the cloud to the left edge after its drift. Its y matches the y in Update, so
 		// the drift restarts on the same line.
 		GameObject.Find("cloud1").transform.localPosition = new Vector3 (-5.8f, 1.9f , 0);
 	}
-	private void fdf1() {
+	private void resetCloud2() {
 		GameObject.Find("cloud2").transform.localPosition = new Vector3 (-5.8f, 2.43f , 0);
 	}
-	private void fdf2() {
+	private void resetCloud3() {
 		GameObject.Find("cloud3").transform.localPosition = new Vector3 (-5.8f, 1.86f , 0);
 	}
-	private void fdf3() {
+	private void resetCloud4() {
 		GameObject.Find("cloud4").transform.localPosition = new Vector3 (-5.8f, 1.86f , 0);
 	}
 	
@@ -172,10 +172,10 @@ public class scene4 : MonoBehaviour
 		// Runs every frame and restarts each cloud tween toward x 5.87. With "speed" given, iTween
 		// uses it in place of "time", so the clouds move at about 1 unit per second. From -5.8
 		// that is roughly 11.7 seconds per pass.
-		iTween.MoveTo(GameObject.Find("cloud1") , iTween.Hash("x",5.87f,"y",1.9f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","fdf","oncompletetarget",gameObject));
-		iTween.MoveTo(GameObject.Find("cloud2") , iTween.Hash("x",5.87f,"y",2.43f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","fdf1","oncompletetarget",gameObject));
-		iTween.MoveTo(GameObject.Find("cloud3") , iTween.Hash("x",5.87f,"y",1.86f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","fdf2","oncompletetarget",gameObject));
-		iTween.MoveTo(GameObject.Find("cloud4") , iTween.Hash("x",5.87f,"y",1.86f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","fdf3","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("cloud1") , iTween.Hash("x",5.87f,"y",1.9f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","resetCloud1","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("cloud2") , iTween.Hash("x",5.87f,"y",2.43f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","resetCloud2","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("cloud3") , iTween.Hash("x",5.87f,"y",1.86f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","resetCloud3","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("cloud4") , iTween.Hash("x",5.87f,"y",1.86f,"time",10f,"speed",1f,"easeType",iTween.EaseType.linear,"oncomplete","resetCloud4","oncompletetarget",gameObject));
 		
 		// Forces landscape every frame.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
