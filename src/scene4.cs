@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Drives the wash scene as a chain of numbered steps. Each odd step is an iTween oncomplete of the
+/// Drives the hanging-out scene as a chain of numbered steps. Each odd step is an iTween oncomplete of the
 /// step before it, and the even steps are entered from outside this class, so a renamed method
 /// silently breaks the chain because iTween looks it up by name.
 /// </summary>
